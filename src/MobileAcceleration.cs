@@ -11,7 +11,7 @@ public class MobileAcceleration : MonoBehaviour
 	private float AcosX;
 	private float AsinY;
 	private float AcosY;
-	private float pi =3.1415927f; 
+	private float pi =Mathf.PI; 
     private bool firstTime =true;
     void Update()
     {

@@ -34,6 +34,7 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public const float PI = MathF.PI, Rad2Deg = 57.29578f;
 		public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
 		public static float Clamp01(float value) => Math.Clamp(value, 0f, 1f);
 		public static float Acos(float f) => MathF.Acos(f);
