@@ -45,8 +45,7 @@ public class MobileAcceleration : MonoBehaviour
         {
             angleX = -2 * pi + useX * (2 * pi - AcosX) + (1 - useX) * (2 * pi + AsinY);
         }
-        // Radians to degrees (180/π).
-        angleX *= 57.29578f;
+        angleX *= Mathf.Rad2Deg;
         #endregion //end of x
 
         #region Z
@@ -63,7 +62,7 @@ public class MobileAcceleration : MonoBehaviour
         {
             angleZ = -AsinY;
         }
-        angleZ *= 57.29578f;
+        angleZ *= Mathf.Rad2Deg;
 
         #endregion //end of Z
     }
